@@ -1,0 +1,10 @@
+using UnityEngine;
+
+namespace FluffyUnderware.Curvy.Utils {
+	/// <summary>
+	/// Inspector label for a serialized field, with a tooltip
+	/// </summary>
+	public class LabelAttribute : PropertyAttribute {
+		public string Tooltip;
+	}
+}
