@@ -72,7 +72,7 @@ namespace UnityEngine {
 		/// Calls the parameterless method of that name, private ones too, on each component that has one.
 		/// </summary>
 		public void SendMessage(string methodName) {
-			foreach (Component c in components.ToArray()) {
+			foreach (Component c in components) {
 				MethodInfo method = c.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
 				if (method != null)
 					method.Invoke(c, null);
