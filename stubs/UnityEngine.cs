@@ -82,14 +82,11 @@ namespace UnityEngine {
 
 	public class Transform : Component {
 		public Vector3 position;
-		Vector3 mEulerAngles;
 
 		/// <summary>
 		/// Rotation in degrees, each angle in 0..360.
 		/// </summary>
-		public Vector3 eulerAngles {
-			get { return mEulerAngles; }
-		}
+		public Vector3 eulerAngles { get; private set; }
 
 		/// <summary>
 		/// Turns the forward axis (+z) towards the target: yaw about y, then pitch about x (positive looks down).
@@ -98,7 +95,7 @@ namespace UnityEngine {
 			Vector3 d = target.position - position;
 			double yaw = Math.Atan2(d.x, d.z) * 180 / Math.PI;
 			double pitch = -Math.Atan2(d.y, Math.Sqrt(d.x * d.x + d.z * d.z)) * 180 / Math.PI;
-			mEulerAngles = new Vector3(Wrap(pitch), Wrap(yaw), 0);
+			eulerAngles = new Vector3(Wrap(pitch), Wrap(yaw), 0);
 		}
 
 		static float Wrap(double degrees) {

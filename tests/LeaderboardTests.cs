@@ -3,19 +3,22 @@ using UnityEngine;
 using Xunit;
 
 public class LeaderboardTests : SceneTest {
-	static GameObject Trigger() {
+	/// <summary>
+	/// A trigger after one frame in the given level, which flags that level.
+	/// </summary>
+	static GameObject TriggerIn(string level) {
 		GameObject go = new GameObject("Leaderboard");
 		go.AddComponent<SubmitPointsToLeaderBoard2>();
+		PlayerPrefs.SetString("CurrentLevel", level);
+		Send(go, "Update");
 		return go;
 	}
 
 	[Fact]
 	public void EntrySavesTotalsAndReportsTheFlaggedLevel() {
-		GameObject trigger = Trigger();
-		PlayerPrefs.SetString("CurrentLevel", "World1Level2");
+		GameObject trigger = TriggerIn("World1Level2");
 		PlayerPrefs.SetFloat("World1Level2Points", 40);
 		PlayerPrefs.SetFloat("world3Level5Points", 12);
-		Send(trigger, "Update");
 
 		string first = Send(trigger, "OnTriggerEnter");
 		Assert.Equal(40, PlayerPrefs.GetInt("world1Scores"));
@@ -32,12 +35,10 @@ public class LeaderboardTests : SceneTest {
 	[Fact]
 	public void PointsAreRoundedToWholeNumbers() {
 		PlayGamesPlatform.Activate();
-		GameObject trigger = Trigger();
-		PlayerPrefs.SetString("CurrentLevel", "World1Level3");
+		GameObject trigger = TriggerIn("World1Level3");
 		PlayerPrefs.SetFloat("World1Level3Points", 99.5f);
 		PlayerPrefs.SetFloat("World1Level4Points", 98.5f);
 		PlayerPrefs.SetFloat("world4Level20Points", 0.4f);
-		Send(trigger, "Update");
 		string output = Send(trigger, "OnTriggerEnter");
 		Assert.Equal(198, PlayerPrefs.GetInt("world1Scores"));
 		Assert.Equal(0, PlayerPrefs.GetInt("world4Scores"));
@@ -50,10 +51,7 @@ public class LeaderboardTests : SceneTest {
 	[InlineData("world1level1", false)]
 	public void OnlyWorldOneLevelsOneToThirteenAreFlagged(string level, bool reported) {
 		PlayGamesPlatform.Activate();
-		GameObject trigger = Trigger();
-		PlayerPrefs.SetString("CurrentLevel", level);
-		Send(trigger, "Update");
-		string output = Send(trigger, "OnTriggerEnter");
+		string output = Send(TriggerIn(level), "OnTriggerEnter");
 		Assert.Equal(reported, output.Contains("Leaderboard "));
 	}
 }

@@ -13,6 +13,7 @@ static class Program {
 	static readonly List<GameObject> scene = new List<GameObject>();
 	static readonly Dictionary<string, GameObject> buttons = new Dictionary<string, GameObject>();
 	static GameObject leaderboard, car, mainCamera, curvy;
+	static CurvyComponent curvyComponent;
 	static bool started;
 
 	static void Main() {
@@ -31,7 +32,7 @@ static class Program {
 		SmoothFollow follow = mainCamera.AddComponent<SmoothFollow>();
 		follow.target = follow.target2 = follow.target3 = car.transform;
 		curvy = Add("Curvy");
-		curvy.AddComponent<CurvyComponent>();
+		curvyComponent = curvy.AddComponent<CurvyComponent>();
 
 		string line;
 		while ((line = Console.ReadLine()) != null) {
@@ -71,7 +72,7 @@ static class Program {
 		case "editor":
 			Application.isPlaying = false;
 			curvy.SendMessage("EditorUpdate");
-			Console.WriteLine("curvy: DeltaTime " + curvy.GetComponent<CurvyComponent>().DeltaTime);
+			Console.WriteLine("curvy: DeltaTime " + curvyComponent.DeltaTime);
 			Application.isPlaying = true;
 			break;
 		case "vector":
@@ -112,7 +113,7 @@ static class Program {
 		}
 		Transform cam = mainCamera.transform;
 		Console.WriteLine("camera: position " + cam.position + ", rotation " + cam.eulerAngles + ", size " + mainCamera.GetComponent<Camera>().orthographicSize);
-		Console.WriteLine("curvy: DeltaTime " + curvy.GetComponent<CurvyComponent>().DeltaTime);
+		Console.WriteLine("curvy: DeltaTime " + curvyComponent.DeltaTime);
 	}
 
 	static void Send(string message) {
