@@ -44,6 +44,7 @@ public class CurvyTests : SceneTest {
 		absolute.Validate(10);
 		Assert.Equal(0, absolute.From);
 		Assert.Equal(10, absolute.To);
+		Assert.Equal(6, CurvyRange.Absolute(2, 8).Length);
 		CurvyRange nonLinear = new CurvyRange(CurvyRange.RangeMode.NonLinear, 1.5f, 3);
 		nonLinear.Validate(10);
 		Assert.Equal(1, nonLinear.From);

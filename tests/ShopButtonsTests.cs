@@ -108,14 +108,16 @@ public class ShopButtonsTests : SceneTest {
 	}
 
 	[Fact]
-	public void OnlyFrontWheelClicksAtLevelOneAddJump() {
+	public void OnlyBuyingTheFrontWheelAddsJump() {
+		GameObject upFW = Button("upFW");
 		PlayerPrefs.SetInt("FW", 1);
 		PlayerPrefs.SetInt("RW", 1);
-		Send(Button("upFW"), "OnClick");
+		Send(upFW, "OnClick");
+		Assert.Equal(0, PlayerPrefs.GetInt("StatsJump"));
+		PlayerPrefs.SetFloat("Coins", 5000);
+		Send(upFW, "OnClick", "OnClick");
 		Send(Button("upRW"), "OnClick");
-		Assert.Equal(5, PlayerPrefs.GetInt("StatsJump"));
-		PlayerPrefs.SetInt("FW", 2);
-		Send(Button("upFW"), "OnClick");
+		Assert.Equal(2, PlayerPrefs.GetInt("FW"));
 		Assert.Equal(5, PlayerPrefs.GetInt("StatsJump"));
 	}
 }

@@ -26,6 +26,19 @@ public class SmoothFollowTests : SceneTest {
 		Assert.Equal(6, cam.GetComponent<Camera>().orthographicSize);
 	}
 
+	[Fact]
+	public void UnassignedTargetsLeaveTheMainTargetAndTheZoomWorking() {
+		SmoothFollow follow = cam.GetComponent<SmoothFollow>();
+		follow.target2 = follow.target3 = null;
+		car.transform.position = new Vector3(2, 1, 10);
+		Send(cam, "Start", "Update", "LateUpdate");
+		Assert.Equal(10 - 16.6, cam.transform.position.z, 4);
+		follow.target = null;
+		PlayerPrefs.SetInt("CameraMode", 2);
+		Send(cam, "LateUpdate");
+		Assert.Equal(5, cam.GetComponent<Camera>().orthographicSize);
+	}
+
 	[Theory]
 	[InlineData(0, 4)]
 	[InlineData(2, 5)]

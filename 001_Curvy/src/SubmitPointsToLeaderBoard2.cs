@@ -525,9 +525,8 @@ public class SubmitPointsToLeaderBoard2 : MonoBehaviour {
         world3ScoresLevel3 = Convert.ToInt32(PlayerPrefs.GetFloat("world3Level3Points"));
         world3ScoresLevel4 = Convert.ToInt32(PlayerPrefs.GetFloat("world3Level4Points"));
         world3ScoresLevel5 = Convert.ToInt32(PlayerPrefs.GetFloat("world3Level5Points"));
-        // The value in world3ScoresLevel6 comes from the key written here, and world3ScoresLevel7
-        // is not assigned in this block.
-        world3ScoresLevel6 = Convert.ToInt32(PlayerPrefs.GetFloat("Cworld3Level7Points"));
+        world3ScoresLevel6 = Convert.ToInt32(PlayerPrefs.GetFloat("world3Level6Points"));
+        world3ScoresLevel7 = Convert.ToInt32(PlayerPrefs.GetFloat("world3Level7Points"));
         world3ScoresLevel8 = Convert.ToInt32(PlayerPrefs.GetFloat("world3Level8Points"));
         world3ScoresLevel9 = Convert.ToInt32(PlayerPrefs.GetFloat("world3Level9Points"));
         world3ScoresLevel10 = Convert.ToInt32(PlayerPrefs.GetFloat("world3Level10Points"));
@@ -542,29 +541,26 @@ public class SubmitPointsToLeaderBoard2 : MonoBehaviour {
         world3ScoresLevel19 = Convert.ToInt32(PlayerPrefs.GetFloat("world3Level19Points"));
         world3ScoresLevel20 = Convert.ToInt32(PlayerPrefs.GetFloat("world3Level20Points"));
 
-        // These assignments run after the block above and write into the world3ScoresLevelN
-        // fields, so those fields end up holding the values read here. The world4ScoresLevelN
-        // fields are never assigned in this method.
-        world3ScoresLevel1 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level1Points"));
-        world3ScoresLevel2 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level2Points"));
-        world3ScoresLevel3 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level3Points"));
-        world3ScoresLevel4 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level4Points"));
-        world3ScoresLevel5 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level5Points"));
-        world3ScoresLevel6 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level6Points"));
-        world3ScoresLevel7 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level7Points"));
-        world3ScoresLevel8 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level8Points"));
-        world3ScoresLevel9 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level9Points"));
-        world3ScoresLevel10 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level10Points"));
-        world3ScoresLevel11 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level11Points"));
-        world3ScoresLevel12 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level12Points"));
-        world3ScoresLevel13 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level13Points"));
-        world3ScoresLevel14 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level14Points"));
-        world3ScoresLevel15 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level15Points"));
-        world3ScoresLevel16 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level16Points"));
-        world3ScoresLevel17 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level17Points"));
-        world3ScoresLevel18 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level18Points"));
-        world3ScoresLevel19 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level19Points"));
-        world3ScoresLevel20 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level20Points"));
+        world4ScoresLevel1 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level1Points"));
+        world4ScoresLevel2 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level2Points"));
+        world4ScoresLevel3 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level3Points"));
+        world4ScoresLevel4 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level4Points"));
+        world4ScoresLevel5 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level5Points"));
+        world4ScoresLevel6 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level6Points"));
+        world4ScoresLevel7 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level7Points"));
+        world4ScoresLevel8 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level8Points"));
+        world4ScoresLevel9 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level9Points"));
+        world4ScoresLevel10 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level10Points"));
+        world4ScoresLevel11 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level11Points"));
+        world4ScoresLevel12 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level12Points"));
+        world4ScoresLevel13 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level13Points"));
+        world4ScoresLevel14 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level14Points"));
+        world4ScoresLevel15 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level15Points"));
+        world4ScoresLevel16 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level16Points"));
+        world4ScoresLevel17 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level17Points"));
+        world4ScoresLevel18 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level18Points"));
+        world4ScoresLevel19 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level19Points"));
+        world4ScoresLevel20 = Convert.ToInt32(PlayerPrefs.GetFloat("world4Level20Points"));
 
 
         //Report World1 Scores

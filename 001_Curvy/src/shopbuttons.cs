@@ -336,9 +336,6 @@ public class shopbuttons : MonoBehaviour {
 			// same until the next click.
 			if (PlayerPrefs.GetInt("FW")==1)
 			{
-				// Only this part adds to StatsJump, by 5 on every click at level 1, whether or not
-				// anything is bought or equipped.
-				PlayerPrefs.SetInt("StatsJump",PlayerPrefs.GetInt("StatsJump")+5);
 				if (PlayerPrefs.GetString("FWA")=="2Available")
 				{
 					PlayerPrefs.SetInt("FW",2);
@@ -350,6 +347,8 @@ public class shopbuttons : MonoBehaviour {
 				else if (PlayerPrefs.GetFloat("Coins")>=2500)
 				{
 					this.Pay2500();
+					// Only this part adds to StatsJump, by 5 when level 2 is bought.
+					PlayerPrefs.SetInt("StatsJump",PlayerPrefs.GetInt("StatsJump")+5);
 					// The price and the owned mark are set in the same click, so one purchase is
 					// paid only once; after it the same branch equips for free.
 					PlayerPrefs.SetString("FWA","2Available");

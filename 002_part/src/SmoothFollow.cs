@@ -34,15 +34,15 @@ public class SmoothFollow : MonoBehaviour
 	{
 
 		//Get the current angles
-		float wantedRotationAngle = target.eulerAngles.y;
-		float wantedRotationAngle2 = target2.eulerAngles.y;
-		float wantedRotationAngle3 = target3.eulerAngles.y;
+		float wantedRotationAngle = target ? target.eulerAngles.y : 0;
+		float wantedRotationAngle2 = target2 ? target2.eulerAngles.y : 0;
+		float wantedRotationAngle3 = target3 ? target3.eulerAngles.y : 0;
 
 		// These use the height from before this frame's mode block, so the first frame adds the
 		// inspector value (5), later frames add 0.
-		float wantedHeight = target.position.y + height;
-		float wantedHeight2 = target2.position.y + height;
-		float wantedHeight3 = target3.position.y + height;
+		float wantedHeight = target ? target.position.y + height : 0;
+		float wantedHeight2 = target2 ? target2.position.y + height : 0;
+		float wantedHeight3 = target3 ? target3.position.y + height : 0;
 
 		int l = 0;
 		int m = 15;

@@ -179,9 +179,8 @@ namespace FluffyUnderware.Curvy {
 			if (From<0)
 				From = 0;
 			if (Mode==RangeMode.Absolute) {
-				// With MaxDistance left at its default of 0, an Absolute range's To is clamped to
-				// 0.
-				if (To>MaxDistance)
+				// A MaxDistance of 0 is not yet known, so To is left unclamped.
+				if (MaxDistance>0 && To>MaxDistance)
 					To = MaxDistance;
 			} else {
 				if (From>1)
@@ -206,13 +205,13 @@ namespace FluffyUnderware.Curvy {
 		}
 		
 		public bool Equals(CurvyRange with) {
-			// Uses Mathf.Approximately, so values that are nearly equal count as equal while
-			// GetHashCode uses exact values.
+			// Uses Mathf.Approximately, so values that are nearly equal count as equal; GetHashCode
+			// therefore hashes the Mode alone.
 			return this.Mode==with.Mode && Mathf.Approximately(this.From,with.From) && Mathf.Approximately(this.To,with.To);
 		}		
 		
 		public override int GetHashCode () {
-			return new {Mode,From,To}.GetHashCode();
+			return Mode.GetHashCode();
 		}
 	}
 
