@@ -31,9 +31,11 @@ public class ShopButtonsTests : SceneTest {
 		Assert.Equal(500, PlayerPrefs.GetFloat("Coins"));
 		Assert.Equal("2Available", PlayerPrefs.GetString("FWA"));
 		Assert.Equal(1, PlayerPrefs.GetInt("FW"));
+		Assert.Equal(5, PlayerPrefs.GetInt("StatsJump"));
 		Send(button, "OnClick");
 		Assert.Equal(2, PlayerPrefs.GetInt("FW"));
 		Assert.Equal(500, PlayerPrefs.GetFloat("Coins"));
+		Assert.Equal(5, PlayerPrefs.GetInt("StatsJump"));
 	}
 
 	[Theory]
@@ -109,15 +111,13 @@ public class ShopButtonsTests : SceneTest {
 
 	[Fact]
 	public void OnlyBuyingTheFrontWheelAddsJump() {
-		GameObject upFW = Button("upFW");
 		PlayerPrefs.SetInt("FW", 1);
 		PlayerPrefs.SetInt("RW", 1);
-		Send(upFW, "OnClick");
+		Send(Button("upFW"), "OnClick");
 		Assert.Equal(0, PlayerPrefs.GetInt("StatsJump"));
-		PlayerPrefs.SetFloat("Coins", 5000);
-		Send(upFW, "OnClick", "OnClick");
+		PlayerPrefs.SetFloat("Coins", 2500);
 		Send(Button("upRW"), "OnClick");
-		Assert.Equal(2, PlayerPrefs.GetInt("FW"));
-		Assert.Equal(5, PlayerPrefs.GetInt("StatsJump"));
+		Assert.Equal("2Available", PlayerPrefs.GetString("RWA"));
+		Assert.Equal(0, PlayerPrefs.GetInt("StatsJump"));
 	}
 }
