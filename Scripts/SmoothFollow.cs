@@ -35,24 +35,16 @@ public class SmoothFollow : MonoBehaviour
 
 		//Get the current angles
 		float wantedRotationAngle = target ? target.eulerAngles.y : 0;
-		float wantedRotationAngle2 = target2 ? target2.eulerAngles.y : 0;
-		float wantedRotationAngle3 = target3 ? target3.eulerAngles.y : 0;
 
 		// These use the height from before this frame's mode block, so the first frame adds the
 		// inspector value (5), later frames add 0.
 		float wantedHeight = target ? target.position.y + height : 0;
-		float wantedHeight2 = target2 ? target2.position.y + height : 0;
-		float wantedHeight3 = target3 ? target3.position.y + height : 0;
 
-		int l = 0;
-		int m = 15;
-		int n = 45;
+		int currentRotationAngle = 0;
 
-		float currentRotationAngle = this.transform.position.y;
+		float currentHeight = this.transform.position.y;
 
-		Quaternion rotationl = Quaternion.Euler(0, l, 0);
-		Quaternion rotationm = Quaternion.Euler(0, m, 0);
-		Quaternion rotationn = Quaternion.Euler(0, n, 0);
+		Quaternion currentRotation = Quaternion.Euler(0, currentRotationAngle, 0);
 
 		// Modes 0 and 1 give the same view, and the rewrite keeps later checks in this frame from
 		// seeing 0.
@@ -61,7 +53,7 @@ public class SmoothFollow : MonoBehaviour
 		if (PlayerPrefs.GetInt("CameraMode") == 1)
 		{
 			this.distance = 16.6f;
-			this.height = 00;
+			this.height = 0;
 
 			this.heightDamping = 2000f;
 			this.rotationDamping = 2f;
@@ -69,18 +61,18 @@ public class SmoothFollow : MonoBehaviour
 			// target check, so it applies even with no target.
 			this.camera.orthographicSize = 4f;
 			if (!target) return;
-			l = (int)Mathf.LerpAngle(l, wantedRotationAngle, rotationDamping * Time.deltaTime);
+			currentRotationAngle = (int)Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
 			// With damping 2000 and 60 fps, t is about 33 and clamps to 1, so the height snaps to
 			// wantedHeight.
-			currentRotationAngle = Mathf.Lerp(currentRotationAngle, wantedHeight, heightDamping * Time.deltaTime);
+			currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
 
 			// Take the target's x and z but keep the current y.
 			transform.position = new Vector3(transform.position.x, transform.position.y, target.position.z);
 			transform.position = new Vector3(target.position.x, transform.position.y, transform.position.z);
-			// rotationl has zero yaw, so the camera backs off along world -z: z becomes target.z -
-			// 16.6.
-			transform.position = transform.position - rotationl * Vector3.forward * distance;
-			transform.position = new Vector3(transform.position.x, currentRotationAngle, transform.position.z);
+			// currentRotation has zero yaw, so the camera backs off along world -z: z becomes
+			// target.z - 16.6.
+			transform.position = transform.position - currentRotation * Vector3.forward * distance;
+			transform.position = new Vector3(transform.position.x, currentHeight, transform.position.z);
 			transform.LookAt(target);
 
 		}
@@ -88,19 +80,19 @@ public class SmoothFollow : MonoBehaviour
 		if (PlayerPrefs.GetInt("CameraMode") == 2)
 		{
 			this.distance = 16.6f;
-			this.height = 00;
+			this.height = 0;
 
 			this.heightDamping = 2000f;
 			this.rotationDamping = 2f;
 			this.camera.orthographicSize = 5f;
 			if (!target) return;
-			l = (int)Mathf.LerpAngle(l, wantedRotationAngle, rotationDamping * Time.deltaTime);
-			currentRotationAngle = Mathf.Lerp(currentRotationAngle, wantedHeight, heightDamping * Time.deltaTime);
+			currentRotationAngle = (int)Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
+			currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
 
 			transform.position = new Vector3(transform.position.x, transform.position.y, target.position.z);
 			transform.position = new Vector3(target.position.x, transform.position.y, transform.position.z);
-			transform.position = transform.position - rotationl * Vector3.forward * distance;
-			transform.position = new Vector3(transform.position.x, currentRotationAngle, transform.position.z);
+			transform.position = transform.position - currentRotation * Vector3.forward * distance;
+			transform.position = new Vector3(transform.position.x, currentHeight, transform.position.z);
 			transform.LookAt(target);
 
 		}
@@ -108,19 +100,19 @@ public class SmoothFollow : MonoBehaviour
 		if (PlayerPrefs.GetInt("CameraMode") == 3)
 		{
 			this.distance = 16.6f;
-			this.height = 00;
+			this.height = 0;
 
 			this.heightDamping = 2000f;
 			this.rotationDamping = 2f;
 			this.camera.orthographicSize = 6f;
 			if (!target) return;
-			l = (int)Mathf.LerpAngle(l, wantedRotationAngle, rotationDamping * Time.deltaTime);
-			currentRotationAngle = Mathf.Lerp(currentRotationAngle, wantedHeight, heightDamping * Time.deltaTime);
+			currentRotationAngle = (int)Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
+			currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
 
 			transform.position = new Vector3(transform.position.x, transform.position.y, target.position.z);
 			transform.position = new Vector3(target.position.x, transform.position.y, transform.position.z);
-			transform.position = transform.position - rotationl * Vector3.forward * distance;
-			transform.position = new Vector3(transform.position.x, currentRotationAngle, transform.position.z);
+			transform.position = transform.position - currentRotation * Vector3.forward * distance;
+			transform.position = new Vector3(transform.position.x, currentHeight, transform.position.z);
 			transform.LookAt(target);
 
 		}
@@ -129,19 +121,19 @@ public class SmoothFollow : MonoBehaviour
 		if (PlayerPrefs.GetInt("CameraMode") == 4)
 		{
 			this.distance = 16.6f;
-			this.height = 00;
+			this.height = 0;
 
 			this.heightDamping = 2000f;
 			this.rotationDamping = 2f;
 			this.camera.orthographicSize = 7f;
 			if (!target) return;
-			l = (int)Mathf.LerpAngle(l, wantedRotationAngle, rotationDamping * Time.deltaTime);
-			currentRotationAngle = Mathf.Lerp(currentRotationAngle, wantedHeight, heightDamping * Time.deltaTime);
+			currentRotationAngle = (int)Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
+			currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
 
 			transform.position = new Vector3(transform.position.x, transform.position.y, target.position.z);
 			transform.position = new Vector3(target.position.x, transform.position.y, transform.position.z);
-			transform.position = transform.position - rotationl * Vector3.forward * distance;
-			transform.position = new Vector3(transform.position.x, currentRotationAngle, transform.position.z);
+			transform.position = transform.position - currentRotation * Vector3.forward * distance;
+			transform.position = new Vector3(transform.position.x, currentHeight, transform.position.z);
 			transform.LookAt(target);
 
 		}
