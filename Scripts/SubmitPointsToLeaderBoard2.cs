@@ -287,7 +287,6 @@ public class SubmitPointsToLeaderBoard2 : MonoBehaviour {
 	/// then covers all of them.
 	/// </summary>
 	void Update () {
-        PlayerPrefs.GetString("CurrentLevel");
         // The string match is exact and case-sensitive. Any stored value other than "World1Level1"
         // to "World1Level13" sets nothing here. Flags for first-world levels 14 to 20 can
         // therefore only be true if set in the Inspector.
@@ -458,14 +457,6 @@ public class SubmitPointsToLeaderBoard2 : MonoBehaviour {
         // throwing. Example: 80 levels averaging over about 26.8 million points each would exceed
         // int.MaxValue.
         worldScores = scoresWorld1 + scoresWorld2 + scoresWorld3 + scoresWorld4;
-
-        // These read the totals saved by the previous call, before the SetInt calls below replace
-        // them. A key that was never written reads as 0.
-        int PriorScoresWorld1 = PlayerPrefs.GetInt("world1Scores");
-        int PriorScoresWorld2 = PlayerPrefs.GetInt("world2Scores");
-        int PriorScoresWorld3 = PlayerPrefs.GetInt("world3Scores");
-        int PriorScoresWorld4 = PlayerPrefs.GetInt("world4Scores"); ;
-        int PriorWorldScores = PlayerPrefs.GetInt("WorldScores");
 
         // PlayerPrefs.SetInt only changes the in-memory store. Unity writes it to disk on
         // PlayerPrefs.Save or on a normal application quit, so a crash can lose these totals.
