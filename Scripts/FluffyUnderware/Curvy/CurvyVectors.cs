@@ -197,11 +197,11 @@ namespace FluffyUnderware.Curvy {
 			if (obj == null)
 			    return false;
 			
-			CurvyRange ncps = obj as CurvyRange;
-			if ((System.Object)ncps == null)
+			CurvyRange range = obj as CurvyRange;
+			if (range == null)
 				return false;
 			
-			return Equals(ncps);
+			return Equals(range);
 		}
 		
 		public bool Equals(CurvyRange with) {
